@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Bejelentes
+{
+    public static class Data
+    {
+        public static List<Bejelentes> Bejelentesek = new List<Bejelentes>();
+    }
+}
